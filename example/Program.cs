@@ -102,7 +102,7 @@ static class Program {
 			});
 			if (frame == 40) Host("LeftShift released, the player stands still", () => Input.Release(KeyCode.LeftShift));
 			if (frame == 50) Host("the watcher is seen", () => watcherLook.isVisible = true);
-			if (frame == 60) Host("the player walks on", () => { });
+			if (frame == 60) Print("(host) the player walks on");
 			if (frame == 130) Host("Escape pressed", () => Input.Press(KeyCode.Escape));
 
 			Engine.Frame(deltaTime);
