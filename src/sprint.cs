@@ -19,11 +19,11 @@ public class sprint : MonoBehaviour {
 		// WalkSpeed.
 		if (charController.isGrounded && Input.GetKey(KeyCode.LeftShift)) {
 			speed = SprintSpeed;
-			// WalkSound is only switched off here, never back on by this script.
 			WalkSound.active = false;
 			RunSound.active = true;
 		}
 		else{
+			WalkSound.active = true;
 			RunSound.active = false;
 		}
 		// Written every frame, so the motor's forward speed always follows this script over other

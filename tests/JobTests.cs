@@ -216,7 +216,7 @@ public class JobTests {
 		Input.Release(KeyCode.LeftShift);
 		Engine.Frame(0.1f);
 		Assert.Equal(5f, motor.movement.maxForwardSpeed);
-		Assert.False(run.RunSound.active);
+		Assert.Equal("on off", States(run.WalkSound, run.RunSound));
 
 		controller.isGrounded = false;
 		Input.Press(KeyCode.LeftShift);
