@@ -4,7 +4,7 @@ using UnityEngine;
 [Serializable]
 public class Quit : MonoBehaviour {
 	void  Update (){
-		if ((Input.GetKeyDown ("escape"))) {
+		if (Input.GetKeyDown ("escape")) {
 			// Loads the scene at build index 4, so that index must exist in the build settings.
 			Application.LoadLevel(4);
 		}

@@ -11,7 +11,7 @@ public class footsteps : MonoBehaviour {
 	}
 	void  Update (){
 		// Squared speed avoids a square root; 0.15 corresponds to roughly 0.39 units per second.
-		if ((controller.velocity.sqrMagnitude > 0.15f)) {
+		if (controller.velocity.sqrMagnitude > 0.15f) {
 			isWalking = true;
 		}
 		else {
